@@ -57,7 +57,7 @@ namespace ZenlaNia.Core.PricingModule.Shared.Tests
             {
                 Lines = { Line(2, Item(5.00m)), Line(1, new PricedBasketItem()) },
                 BasketModifiers = { Amt(-1.00m) },
-                TaxInfo = { Tax(TaxInfoStatus.Included, 4.00m), Tax(TaxInfoStatus.Additional, 0.125m) },
+                TaxInfo = { Tax(TaxInfoStatus.Included, 4.00m), Tax(TaxInfoStatus.Additional, 0.125m), new TaxInfo { Status = TaxInfoStatus.Additional } },
             };
 
             Assert.Equal(10.00m, basket.LinesSubtotal);

@@ -44,7 +44,7 @@ namespace ZenlaNia.Core.BasketModule.Api.Models
         /// Only Additional taxes are added; Included taxes are already inside the prices and are
         /// not counted again.
         /// </summary>
-        public decimal Total => Math.Round(TotalBeforeAdditionalTaxes + this.TaxInfo.Where(p => p.Status == TaxInfoStatus.Additional).Sum(s => s.Amount.Value), 2, MidpointRounding.AwayFromZero);
+        public decimal Total => Math.Round(TotalBeforeAdditionalTaxes + this.TaxInfo.Where(p => p.Status == TaxInfoStatus.Additional).Sum(s => s.Amount?.Value ?? 0), 2, MidpointRounding.AwayFromZero);
 
         /// <summary>
         /// An empty basket cannot be sold, and warnings never block a sale.
