@@ -1,5 +1,4 @@
 using ZenlaNia.Core.BasketModule.Api.Models;
-using ZenlaNia.Core.PricingModule;
 using ZenlaNia.Core.PricingModule.Validation;
 
 namespace ZenlaNia.Core.PricingModule.Shared.Tests

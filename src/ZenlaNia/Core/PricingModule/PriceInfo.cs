@@ -1,5 +1,3 @@
-using ZenlaNia.Core.PricingModule;
-
 namespace ZenlaNia.Core.PricingModule
 {
     /// <summary>

@@ -1,6 +1,5 @@
 using ZenlaNia.Core.BasketModule;
 using ZenlaNia.Core.BasketModule.Api.Models;
-using ZenlaNia.Core.PricingModule;
 using ZenlaNia.Core.PricingModule.Validation;
 
 namespace ZenlaNia.Core.PricingModule

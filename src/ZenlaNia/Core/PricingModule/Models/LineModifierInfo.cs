@@ -1,5 +1,3 @@
-using ZenlaNia.Core.BasketModule;
-
 namespace ZenlaNia.Core.PricingModule.Models
 {
     /// <summary>

@@ -1,4 +1,3 @@
-using ZenlaNia.Core.BasketModule.Api.Models;
 using ZenlaNia.Core.PricingModule;
 using ZenlaNia.Core.PricingModule.Validation;
 
